@@ -48,7 +48,7 @@ public class SceneController : MonoBehaviour
     }
 	
 	/// <summary>
-	/// Back and Menu are checked with GetKey, so OnExit is called on every frame the key is held.
+	/// Back and Menu are checked with GetKeyDown, so one press asks for the exit ad once.
 	/// </summary>
 	public void Update(){
 		if(Application.isEditor){
@@ -56,7 +56,7 @@ public class SceneController : MonoBehaviour
 		}
 		
 		if(Application.platform == RuntimePlatform.Android){
-			if(Input.GetKey(KeyCode.Menu) || Input.GetKey(KeyCode.Escape)){
+			if(Input.GetKeyDown(KeyCode.Menu) || Input.GetKeyDown(KeyCode.Escape)){
 				//戻る
 				AidController.instance.OnExit();
 			}
@@ -90,8 +90,7 @@ public class SceneController : MonoBehaviour
 
     }
     /// <summary>
-    /// Only the result screen is shown; Play stays active behind it, and status is not changed
-    /// here.
+    /// Only the result screen is shown; Play stays active behind it.
     /// </summary>
     private void OnGameOver()
     {
@@ -102,6 +101,7 @@ public class SceneController : MonoBehaviour
 
         Top.SetActiveRecursively(false);
 		
+        status = SCENE_STATUS.RESULT;
         Result.SetActiveRecursively(true);
 
     }
@@ -134,6 +134,8 @@ public class SceneController : MonoBehaviour
 
 	private void OnTweet(){
 		Debug.Log ("SceneController.OnTweet");
+		string text = "My high score: " + DataManager.GetInstance().GetHiscore();
+		Application.OpenURL("https://twitter.com/intent/tweet?text=" + System.Uri.EscapeDataString(text));
 
     }
 	
@@ -146,6 +148,7 @@ public class SceneController : MonoBehaviour
 		
 		NendAdIcon.Instance.Show();
 		
+		status = SCENE_STATUS.TOP;
 		Play.SetActiveRecursively(false);
 		Result.SetActiveRecursively(false);
         Top.SetActiveRecursively(true);

@@ -8,16 +8,6 @@ public class TopController : MonoBehaviour
 	
 	public GameObject SelectPanel;
 
-	/// <summary>
-	/// Start and ShowTop each log Title, so the first title screen is counted twice.
-	/// </summary>
-	void Start(){
-		GALevel level = new GALevel();
-		level.Level = "Title";
-		GoogleAnalytics.instance.Add( level );
-		GoogleAnalytics.instance.Dispatch ();
-	}
-
 	private void ShowTop(){
 		
 		GALevel level = new GALevel();

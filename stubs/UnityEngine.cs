@@ -19,6 +19,10 @@ namespace UnityEngine
 		public static bool isEditor { get { return false; } }
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
+
+		public static void OpenURL(string url){
+			Console.WriteLine("Application.OpenURL: " + url);
+		}
 	}
 
 	public enum KeyCode { Escape, Menu }
@@ -26,16 +30,18 @@ namespace UnityEngine
 	public static class Input
 	{
 		static KeyCode? held;
+		static int frames;
 
 		/// <summary>
 		/// Stand-in only: the host names the key held in the coming frame, or null.
 		/// </summary>
 		public static void Hold(KeyCode? key){
+			frames = key == held ? frames + 1 : 1;
 			held = key;
 		}
 
-		public static bool GetKey(KeyCode key){
-			return held == key;
+		public static bool GetKeyDown(KeyCode key){
+			return held == key && frames == 1;
 		}
 	}
 

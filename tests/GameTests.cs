@@ -39,7 +39,7 @@ public class GameTests
 	[Fact]
 	public void StartShowsTheTitleWithTheSavedNumbers(){
 		Assert.Contains("screen: Root Top HiScore=120 Coins=7 HowToLayer", Run("OffHowTo"));
-		Assert.Equal(2, Count(started, "GoogleAnalytics: Title"));
+		Assert.Equal(1, Count(started, "GoogleAnalytics: Title"));
 		Assert.Contains("NendAdIcon.Show", started);
 		Assert.Contains("AskToReview: review prompt shown", started);
 	}
@@ -71,6 +71,7 @@ public class GameTests
 		Assert.Contains("GoogleAnalytics: Result", printed);
 		Assert.Equal(300, DataManager.GetInstance().GetHiscore());
 		Assert.Equal(12, DataManager.GetInstance().getMyCoins());
+		Assert.Equal(SceneController.SCENE_STATUS.RESULT, scene.status);
 		Run("OnRetry");
 		Assert.DoesNotContain("NewRecord", Run("OnGameOver 10 2 300"));
 		Assert.Equal(300, DataManager.GetInstance().GetHiscore());
@@ -80,6 +81,7 @@ public class GameTests
 	public void FromTheResultTopShowsTheNewNumbersAndRetryStartsAGame(){
 		Run("OnGameOver 100 5 300");
 		Assert.Contains("screen: Root Top HiScore=300 Coins=12 HowToLayer", Run("OnTop"));
+		Assert.Equal(SceneController.SCENE_STATUS.TOP, scene.status);
 		Run("OnGameOver 1 1 1");
 		Assert.Contains("screen: Root Play HowToLayer", Run("OnRetry"));
 	}
@@ -97,7 +99,12 @@ public class GameTests
 	}
 
 	[Fact]
+	public void TweetOpensTheTweetPageWithTheHighScore(){
+		Assert.Contains("Application.OpenURL: https://twitter.com/intent/tweet?text=My%20high%20score%3A%20120", Run("OnTweet"));
+	}
+
+	[Fact]
 	public void BackKeyAsksTheExitAd(){
-		Assert.Equal(2, Count(Run("Back"), "AidController.OnExit"));
+		Assert.Equal(1, Count(Run("Back"), "AidController.OnExit"));
 	}
 }
