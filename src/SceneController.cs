@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SceneController : MonoBehaviour
 {
-	//STATUS管理用Snum
+	//STATUS管理用Enum
 	public enum SCENE_STATUS
 	{
 		TOP = 0,
@@ -84,7 +84,7 @@ public class SceneController : MonoBehaviour
         Top.SetActiveRecursively(false);
         Play.SetActiveRecursively(true);
 
-        //全ての子ツリーのスクリプトに大して玩具の生成を呼びかける
+        //全ての子ツリーのスクリプトに対して玩具の生成を呼びかける
         BroadcastMessage("GameStart");
 
 
